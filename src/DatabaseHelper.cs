@@ -10,7 +10,7 @@ namespace MuseumWinForms
         /// Connection settings are duplicated in ExhibitRepository; a change to the server or
         /// database must be made in both places.
         /// </summary>
-        private static string connectionString = "Server=db.example;Port=5432;Database=dbwork;UserId=museum_user;Password=<password>;";
+        private static string connectionString = "Server=localhost;Port=5432;Database=dbwork;UserId=museum_user;Password=museum_pass;";
         
         /// <summary>
         /// Returns a new, unopened connection; the caller opens it and owns its disposal.

@@ -9,7 +9,7 @@ namespace MuseumWinForms
         /// <summary>
         /// Must match the connection settings in DatabaseHelper, which are kept separately.
         /// </summary>
-        private static string connectionString = "Server=db.example;Port=5432;Database=dbwork;UserId=museum_user;Password=<password>;";
+        private static string connectionString = "Server=localhost;Port=5432;Database=dbwork;UserId=museum_user;Password=museum_pass;";
 
         // READ: Получить все экспонаты
         public static DataTable GetAllExhibits()
