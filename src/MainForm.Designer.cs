@@ -69,6 +69,7 @@ namespace MuseumWinForms
             
             // dgvExhibits
             this.dgvExhibits.Anchor = (AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right;
+            this.dgvExhibits.AllowUserToAddRows = false;
             this.dgvExhibits.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvExhibits.Location = new Point(12, 12);
             this.dgvExhibits.Size = new Size(860, 300);
