@@ -19,7 +19,7 @@ namespace MuseumWinForms.Tests
         public TestAuthors()
         {
             Clean();
-            Exec("INSERT INTO Creator (id_creator, full_name) VALUES (@a, 'Тестовый автор'), (@b, 'Автор без экспонатов')");
+            Exec("INSERT INTO Creator (id_creator, full_name) VALUES (@a, @nameA), (@b, @nameB)");
         }
 
         public void Dispose() => Clean();
@@ -38,6 +38,8 @@ namespace MuseumWinForms.Tests
                 connection.Open();
                 command.Parameters.AddWithValue("@a", WithExhibits);
                 command.Parameters.AddWithValue("@b", WithoutExhibits);
+                command.Parameters.AddWithValue("@nameA", "Тестовый автор");
+                command.Parameters.AddWithValue("@nameB", "Автор без экспонатов");
                 command.ExecuteNonQuery();
             }
         }
