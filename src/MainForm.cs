@@ -91,7 +91,7 @@ namespace MuseumWinForms
             try
             {
                 // Relies on the "ID" column alias from GetAllExhibits.
-                int exhibitId = Convert.ToInt32(dgvExhibits.CurrentRow!.Cells["ID"].Value);
+                int exhibitId = Convert.ToInt32(dgvExhibits.CurrentRow.Cells["ID"].Value);
                 string? newPriceStr = InputBox.Show("Введите новую цену:", "Изменение цены");
                 
                 // An empty or unparsable entry is ignored silently; decimal.TryParse uses the
@@ -117,8 +117,7 @@ namespace MuseumWinForms
                 return;
             }
 
-            // The row id is read only after confirmation; CurrentRow could change while the dialog
-            // is open, hence the re-check via the null-forgiving read below.
+            // The row id is read only after confirmation.
             DialogResult result = MessageBox.Show("Удалить выбранный экспонат?", "Подтверждение", 
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             
@@ -126,7 +125,7 @@ namespace MuseumWinForms
             {
                 try
                 {
-                    int exhibitId = Convert.ToInt32(dgvExhibits.CurrentRow!.Cells["ID"].Value);
+                    int exhibitId = Convert.ToInt32(dgvExhibits.CurrentRow.Cells["ID"].Value);
                     ExhibitRepository.DeleteExhibit(exhibitId);
                     LoadData();
                     lblResult.Text = "Экспонат удален!";
